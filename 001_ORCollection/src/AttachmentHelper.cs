@@ -1,6 +1,5 @@
 using OR.Collection.Models;
 using OR.Core;
-using OR.Core.Extensions;
 using OR.Core.Views;
 using System.Diagnostics;
 using System.IO;

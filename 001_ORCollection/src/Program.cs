@@ -27,7 +27,7 @@ namespace OR.Collection
 
             // Runs before the first form so the schema and settings row exist when views open.
             Context.Migrate();
-            Application.Run(new MainView());
+            Application.Run(new AppMainWindow());
         }
 
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)

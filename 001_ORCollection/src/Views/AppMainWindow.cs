@@ -2,13 +2,13 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
 using OR.Collection.Models;
 using OR.Collection.Reports;
-using OR.Collection.Utilities;
 using OR.Collection.Views.Common;
 using OR.Collection.Views.Options;
 using OR.Core;
@@ -80,7 +80,7 @@ namespace OR.Collection.Views
             this.ultraToolbarsManager1.Tools["Grades"].SharedProps.AppearancesSmall.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Round24);
             this.ultraToolbarsManager1.Tools["Grades"].SharedProps.AppearancesLarge.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Round32);
             this.ultraToolbarsManager1.Tools["Mints"].SharedProps.AppearancesSmall.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Factory24);
-            this.ultraToolbarsManager1.Tools["Mints"].SharedProps.AppearancesLarge.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Factory24);
+            this.ultraToolbarsManager1.Tools["Mints"].SharedProps.AppearancesLarge.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Factory32);
             this.ultraToolbarsManager1.Tools["Denominations"].SharedProps.AppearancesSmall.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Currency24);
             this.ultraToolbarsManager1.Tools["Denominations"].SharedProps.AppearancesLarge.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Currency32);
             this.ultraToolbarsManager1.Tools["Tags"].SharedProps.AppearancesSmall.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Tag24);
@@ -130,7 +130,7 @@ namespace OR.Collection.Views
             if (OR.Core.Design.Util.DesignMode)
                 return;
 
-            if (!this.Context.DatabaseExists)
+            if (!Context.DatabaseExists)
             {
                 if (UIHelper.ShowDialog(this, new NewDatabase(false), true) != System.Windows.Forms.DialogResult.OK)
                 {
@@ -186,7 +186,7 @@ namespace OR.Collection.Views
                     break;
 
                 case "Refresh":
-                    using (DataModelUnitOfWork work = this.Context.CreateUnitOfWork())
+                    using (DataModelUnitOfWork work = Context.CreateUnitOfWork())
                     {
                         this.RefreshContent(work, null);
                     }
@@ -226,7 +226,7 @@ namespace OR.Collection.Views
             // The list is disabled while the grid reloads, so more check clicks cannot arrive in
             // the middle of a refresh.
             this.ultraListViewNavigation.Enabled = false;
-            using (DataModelUnitOfWork work = this.Context.CreateUnitOfWork())
+            using (DataModelUnitOfWork work = Context.CreateUnitOfWork())
             {
                 this.RefreshContent(work, null);
             }
@@ -236,7 +236,7 @@ namespace OR.Collection.Views
         {
             UltraGridBand band0 = e.Layout.Bands[0];
 
-            UIHelper.SetColumnVisibility(e.Layout.Bands, ColumnVisibilityMode.Hidden, new string[] { "Thumbnail", "Year", "MintId", "DenominationId", "GradeId", "ResolvedValue", "Variety", "Description" });
+            UIHelper.SetColumnVisibility(e.Layout.Bands, ColumnVisibilityMode.HideAllBut, new string[] { "Thumbnail", "Year", "MintId", "DenominationId", "GradeId", "ResolvedValue", "Variety", "Description" });
             UIHelper.SetColumnCaption(e.Layout.Bands, "Thumbnail", "");
             UIHelper.SetColumnCaption(e.Layout.Bands, "Year", "Year");
             UIHelper.SetColumnCaption(e.Layout.Bands, "MintId", "Mint");
@@ -369,7 +369,7 @@ namespace OR.Collection.Views
                     // show the new tags.
                     AssetTagHelper.TagAssets(coinIds, tagIds);
 
-                    using (DataModelUnitOfWork work = this.Context.CreateUnitOfWork())
+                    using (DataModelUnitOfWork work = Context.CreateUnitOfWork())
                     {
                         this.RefreshContent(work, null);
                     }
@@ -393,7 +393,7 @@ namespace OR.Collection.Views
             this.ultraListViewNavigation.ItemCheckStateChanged += ultraListViewNavigation_ItemCheckStateChanged;
             this.ultraListViewNavigation.ResumeLayout();
 
-            using (DataModelUnitOfWork work = this.Context.CreateUnitOfWork())
+            using (DataModelUnitOfWork work = Context.CreateUnitOfWork())
             {
                 this.RefreshContent(work, null);
             }
@@ -453,7 +453,7 @@ namespace OR.Collection.Views
             // own unit of work.
             if (cell != null && cell.Cell.Column.Key.Equals("Thumbnail"))
             {
-                using (DataModelUnitOfWork work = this.Context.CreateUnitOfWork())
+                using (DataModelUnitOfWork work = Context.CreateUnitOfWork())
                 {
                     var asset = work.FindById<Asset>(cell.Row.Cells["Id"].Value);
                     (this.ultraPopupControlContainer1.PopupControl as AssetPopup).LoadAsset(asset);
@@ -512,7 +512,7 @@ namespace OR.Collection.Views
 
         void LoadMainView()
         {
-            using (DataModelUnitOfWork work = this.Context.CreateUnitOfWork())
+            using (DataModelUnitOfWork work = Context.CreateUnitOfWork())
             {
                 // RefreshNavigation adds new tags as checked, which would fire the handler for
                 // each one. It is unhooked so there is a single RefreshContent afterwards.
@@ -576,6 +576,11 @@ namespace OR.Collection.Views
 
             this.ultraListViewNavigation.ResumeLayout();
         }
+
+        private void RefreshContent(DataModelUnitOfWork work, string searchText)
+        {
+            ContentHelper.RefreshContent(this.ultraGridContent, this.ultraListViewNavigation, UNTAGGED_KEY, _gridSettings, work, searchText);
+        }
         
         private void AddAsset()
         {
@@ -586,7 +591,7 @@ namespace OR.Collection.Views
             // An empty search does nothing and the grid keeps its current rows.
             if (!string.IsNullOrEmpty(searchText))
             {
-                using (DataModelUnitOfWork work = this.Context.CreateUnitOfWork())
+                using (DataModelUnitOfWork work = Context.CreateUnitOfWork())
                 {
                     this.RefreshContent(work, searchText);
                 }

@@ -58,7 +58,7 @@ namespace OR.Collection.Views
 
 		private void ultraGridAttachments_InitializeLayout(object sender, InitializeLayoutEventArgs e)
 		{
-			e.Layout.Bands.SetColumnVisibility(ColumnVisibilityMode.ShowThese, "Date", "OriginalFileName", "Description");
+			e.Layout.Bands.SetColumnVisibility(ColumnVisibilityMode.HideAllBut, "Date", "OriginalFileName", "Description");
 			e.Layout.Bands.SetColumnCaption("Date", "Date");
 			e.Layout.Bands.SetColumnCaption("OriginalFileName", "Original File");
 			e.Layout.Bands.SetColumnCaption("Description", "Description");

@@ -61,7 +61,7 @@ namespace OR.Collection.Views
 
 		private void ultraGridContacts_InitializeLayout(object sender, InitializeLayoutEventArgs e)
 		{
-			UIHelper.SetColumnVisibility(e.Layout.Bands, ColumnVisibilityMode.VisibleOnly, new[] { "Name" });
+			UIHelper.SetColumnVisibility(e.Layout.Bands, ColumnVisibilityMode.HideAllBut, new[] { "Name" });
 			UIHelper.SetColumnCaption(e.Layout.Bands, "Name", "Name");
 
 			UltraGridColumn column = e.Layout.Bands[0].Columns["Name"];

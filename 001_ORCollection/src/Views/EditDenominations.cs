@@ -48,7 +48,7 @@ namespace OR.Collection.Views
 
 		private void ultraGridDenominations_InitializeLayout(object sender, InitializeLayoutEventArgs e)
 		{
-			UIHelper.SetColumnVisibility(e.Layout.Bands, ColumnVisibilityMode.VisibleOnly, new[] { "Description" });
+			UIHelper.SetColumnVisibility(e.Layout.Bands, ColumnVisibilityMode.HideAllBut, new[] { "Description" });
 			UIHelper.SetColumnCaption(e.Layout.Bands, "Description", "Denomination");
 
 			UltraGridColumn column = e.Layout.Bands[0].Columns["Description"];

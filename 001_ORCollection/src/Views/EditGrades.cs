@@ -60,7 +60,7 @@ namespace OR.Collection.Views {
         }
 
         private void ultraGridGrades_InitializeLayout(object sender, InitializeLayoutEventArgs e) {
-            UIHelper.SetColumnVisibility(e.Layout.Bands, ColumnVisibilityMode.ShowThese, new string[] {"Description"});
+            UIHelper.SetColumnVisibility(e.Layout.Bands, ColumnVisibilityMode.HideAllBut, new string[] {"Description"});
             UIHelper.SetColumnCaption(e.Layout.Bands, "Description", "Grade");
 
             Infragistics.Win.UltraWinGrid.UltraGridColumn gColDescription = e.Layout.Bands[0].Columns["Description"];

@@ -54,7 +54,7 @@ namespace OR.Collection.Views
 
         private void ultraGridMints_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
-            UIHelper.SetColumnVisibility(e.Layout.Bands, ColumnVisibilityMode.AllHidden, "Description");
+            UIHelper.SetColumnVisibility(e.Layout.Bands, ColumnVisibilityMode.HideAllBut, "Description");
             UIHelper.SetColumnCaption(e.Layout.Bands, "Description", "Mint");
 
             var column = e.Layout.Bands[0].Columns["Description"];

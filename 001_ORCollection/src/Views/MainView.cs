@@ -6,11 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
 using OR.Collection.Models;
-using OR.Core.Utility;
 using OR.Core;
 using OR.Core.Views;
 
@@ -122,7 +122,7 @@ namespace OR.Collection.Views
 			this.ultraToolbarsManager1.Tools["Mints"].SharedProps.AppearancesSmall.Appearance.Image =
                 OrResourceManager.GetResource(OrResourceName.Factory24);
 			this.ultraToolbarsManager1.Tools["Mints"].SharedProps.AppearancesLarge.Appearance.Image =
-                OrResourceManager.GetResource(OrResourceName.Factory24);
+                OrResourceManager.GetResource(OrResourceName.Factory32);
 			this.ultraToolbarsManager1.Tools["Denominations"].SharedProps.AppearancesSmall.Appearance.Image =
 				OrResourceManager.GetResource(OrResourceName.Currency24);
 			this.ultraToolbarsManager1.Tools["Denominations"].SharedProps.AppearancesLarge.Appearance.Image =
@@ -336,7 +336,7 @@ namespace OR.Collection.Views
 			// Set some column visibilities
 			UIHelper.SetColumnVisibility(
 				e.Layout.Bands,
-				ColumnVisibilityMode.Selective,
+				ColumnVisibilityMode.HideAllBut,
 				new string[] { "Thumbnail", "Year", "MintId", "DenominationId", "GradeId", "ResolvedValue", "Variety", "Description" });
 
 			// Set the visible column captions
@@ -415,7 +415,7 @@ namespace OR.Collection.Views
 
 			column = band.Columns["ResolvedValue"];
 			SummarySettings summaryValueSum = band.Summaries.Add(SummaryType.Custom, column);
-			summaryValueSum.SummaryType = SummaryType.Sum;
+			summaryValueSum.SummaryType = SummaryType.Custom;
 			summaryValueSum.CustomSummaryCalculator = new MoneySummaryCalculator();
 			summaryValueSum.DisplayFormat = "{0}";
 			summaryValueSum.SummaryPosition = SummaryPosition.UseSummaryPositionColumn;
@@ -764,6 +764,15 @@ namespace OR.Collection.Views
 			untaggedItem.CheckState = untaggedState;
 			this.ultraListViewNavigation.ResumeLayout();
 		} // RefreshNavigation()
+
+
+		/// <summary>
+		/// Shows the coins of the checked tags, or those matching the search text.
+		/// </summary>
+		private void RefreshContent(DataModelUnitOfWork work, string searchText)
+		{
+			ContentHelper.RefreshContent(this.ultraGridContent, this.ultraListViewNavigation, UNTAGGED_KEY, this._gridSettings, work, searchText);
+		} // RefreshContent()
 
 
 		/// <summary>

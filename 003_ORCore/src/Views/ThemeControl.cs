@@ -102,7 +102,10 @@ namespace OR.Core.Views
 
         private void ultraListViewStyles_ItemSelectionChanged(object sender, Infragistics.Win.UltraWinListView.ItemSelectionChangedEventArgs e)
         {
-            // SelectionType is Single, so the first selected item is the only one.
+            // SelectionType is Single, so the first selected item is the only one; a change that
+            // leaves nothing selected raises nothing.
+            if (e.SelectedItems.Count == 0)
+                return;
             OnThemeChanged(new ThemeChangedEventArgs(e.SelectedItems[0].Key));
         }
         #endregion

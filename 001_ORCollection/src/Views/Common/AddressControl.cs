@@ -42,8 +42,8 @@ namespace OR.Collection.Views.Common
             // InitializeComponent.
             if (Util.DesignMode) return;
 
-            ultraLabelStreet1.Text = "Addresss 1";
-            ultraLabelStreet2.Text = "Addresss 2";
+            ultraLabelStreet1.Text = "Address 1";
+            ultraLabelStreet2.Text = "Address 2";
             ultraLabelCity.Text = "City";
             ultraLabelStateProv.Text = "State/Province";
             ultraLabelPostCode.Text = "Post Code";

@@ -97,7 +97,7 @@ namespace OR.Collection.Views.Options
             {
                 // The database is created before DialogResult is set, so OK means creation has
                 // already run.
-                this.Context.CreateDatabase();
+                Context.CreateDatabase();
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }

@@ -13,7 +13,7 @@ using OR.Collection.Views.Common;
 using OR.Core;
 using OR.Core.Views;
 
-using Context = OR.Collection.Models.Context;
+using Context = OR.Collection.Context;
 
 #endregion Using Directives
 
@@ -44,7 +44,7 @@ namespace OR.Collection.Views.Options
             base.OnLoad( e );
 
             // Skips resource loading and event wiring when the form is opened in the designer.
-            if( Design.Util.DesignMode ) return;
+            if( OR.Core.Design.Util.DesignMode ) return;
 
             ultraButtonSelectSpreadsheet.Appearance.Image = OrResourceManager.GetResource( OrResourceName.Spreadsheet24 );
             ultraButtonSelectSpreadsheet.ImageSize = new System.Drawing.Size( 24, 24 );
@@ -82,7 +82,7 @@ namespace OR.Collection.Views.Options
         {
             try
             {
-                var workbook = Workbook.Load( openFileDialog1.FileName );
+                var workbook = Workbook.Load( fileName );
                 // Only the first worksheet is imported.
                 _worksheet   = workbook.Worksheets[0];
                 return true;
