@@ -415,7 +415,6 @@ namespace OR.Collection.Views
 
 			column = band.Columns["ResolvedValue"];
 			SummarySettings summaryValueSum = band.Summaries.Add(SummaryType.Custom, column);
-			summaryValueSum.SummaryType = SummaryType.Custom;
 			summaryValueSum.CustomSummaryCalculator = new MoneySummaryCalculator();
 			summaryValueSum.DisplayFormat = "{0}";
 			summaryValueSum.SummaryPosition = SummaryPosition.UseSummaryPositionColumn;
