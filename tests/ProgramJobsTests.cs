@@ -1,11 +1,16 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using OR.Collection;
 using OR.Collection.Models;
+using OR.Collection.Properties;
 using OR.Collection.Views;
+using OR.Collection.Views.Options;
+using OR.Core;
 using Xunit;
 
 namespace OR.Tests
@@ -44,6 +49,7 @@ namespace OR.Tests
                 {
                     Kit.Show(form);
                     Kit.Get<Control>(form, "ultraTextEditorDescription").Text = "Morgan Dollar";
+                    Kit.Get<DateTimePicker>(form, "ultraDateTimeEditorPurchasedOn").Checked = true;
                     Kit.ClickTab(Kit.Get<Control>(form, "ultraTabControl1"), 2);
                     var available = Kit.Get<UltraListView>(form, "ultraListViewAvailableTags");
                     available.SelectedItems.Add(available.Items.First(), true);
@@ -60,6 +66,8 @@ namespace OR.Tests
                     var asset = work.Assets.ToList().Single();
                     id = asset.Id;
                     Assert.Equal("Morgan Dollar", asset.Description);
+                    // The date editor gives the picked day, without the time of day.
+                    Assert.Equal(DateTime.Today, asset.AcquiredOn);
                     Assert.Equal(new[] { "Proof", "Silver" }, asset.AssetTags.Select(t => t.Tag.Description).OrderBy(d => d));
                     Assert.Equal("Certificate", asset.Attachments.Single().Description);
                     Assert.Equal("certificate", System.Text.Encoding.ASCII.GetString(asset.Attachments.Single().Item));
@@ -242,6 +250,9 @@ namespace OR.Tests
                     Kit.Show(form);
                     var grid = Kit.Get<UltraGrid>(form, "ultraGridContacts");
                     Kit.AddRow(grid);
+                    // The name column, the last one, fills the rest of the grid's width.
+                    var view = Kit.View(grid);
+                    Assert.InRange(view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) + view.RowHeadersWidth, view.ClientSize.Width - 4, view.ClientSize.Width);
                     Kit.DeleteRows(grid, Kit.RowOf(grid, "Name", "Coin Shop"));
                     Assert.Equal(0, modals.Unanswered);
                     Assert.Equal(new object[] { "Grading Service" }, Kit.Column(grid, "Name"));
@@ -285,6 +296,218 @@ namespace OR.Tests
                     Assert.Empty(work.Find<Attachment>(Mindscape.LightSpeed.Entity.Attribute("AssetId") == null));
                 }
                 File.Delete(file);
+            });
+        }
+
+        /// <summary>Raises a grid cell event, as the mouse does over the cell.</summary>
+        private static void CellEvent(UltraGrid grid, string handler, int row, string column)
+        {
+            var view = Kit.View(grid);
+            typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(view, new object[] { new DataGridViewCellEventArgs(view.Columns[column].Index, row) });
+        }
+
+        [Fact]
+        public void AssetPopup_ShowsTheCoinUnderTheThumbnailCell()
+        {
+            Kit.OnUiThread(() =>
+            {
+                using (var work = Context.CreateUnitOfWork())
+                {
+                    var mint = new Mint { Description = "Carson City" };
+                    work.Add(mint);
+                    work.Add(new Asset { Description = "Morgan Dollar", Year = "1889", Mint = mint });
+                    work.SaveChanges();
+                }
+                using (var window = new AppMainWindow())
+                {
+                    Kit.Show(window);
+                    Kit.Get<UltraListView>(window, "ultraListViewNavigation").Items["-1"].CheckState = CheckState.Checked;
+                    CellEvent(Kit.Get<UltraGrid>(window, "ultraGridContent"), "OnCellMouseEnter", 0, "Thumbnail");
+                    var popup = Kit.Get<Infragistics.Win.Misc.UltraPopupControlContainer>(window, "ultraPopupControlContainer1").PopupControl;
+                    Assert.Equal(new[] { "Morgan Dollar", "1889", "Carson City" },
+                        new[] { "ultraLabelDescription", "ultraLabelYear", "ultraLabelMint" }.Select(l => Kit.Get<Control>(popup, l).Text));
+                    window.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void Options_OkKeepsThePickedStyleAndCancelTheOldOne()
+        {
+            Kit.OnUiThread(() =>
+            {
+                var styles = UIHelper.AvailableStyles.OrderBy(x => x).ToList();
+                Settings.Default.StyleFile = styles[0];
+                foreach (var button in new[] { "ultraButtonCancel", "ultraButtonOK" })
+                {
+                    using (var form = new MainWindow())
+                    {
+                        Kit.Show(form);
+                        Select(Kit.Get<UltraListView>(form, "ultraListViewStyles"), styles[1]);
+                        Kit.Get<Button>(form, button).PerformClick();
+                        form.Close();
+                    }
+                    Assert.Equal(button == "ultraButtonOK" ? styles[1] : styles[0], Settings.Default.StyleFile);
+                }
+            });
+        }
+
+        [Fact]
+        public void Options_CreatesAnEmptyCollection()
+        {
+            Kit.OnUiThread(() =>
+            {
+                using (var work = Context.CreateUnitOfWork())
+                {
+                    work.Add(new Asset { Description = "Morgan Dollar" });
+                    work.Add(new Tag { Description = "Proof" });
+                    work.SaveChanges();
+                }
+                using (var form = new MainWindow())
+                using (var modals = new Modals(f => f.BeginInvoke((Action)Kit.Get<Button>(f, "ultraButtonCreateEmpty").PerformClick), Kit.Answer(DialogResult.Yes)))
+                {
+                    Kit.Show(form);
+                    Kit.ClickTab(Kit.Controls(form).OfType<Infragistics.Win.UltraWinTabControl.UltraTabControl>().Single(), 1);
+                    Kit.Get<CheckBox>(form, "ultraCheckEditorEnable").Checked = true;
+                    Kit.Get<Button>(form, "ultraButtonCreateDatabase").PerformClick();
+                    Assert.Equal(0, modals.Unanswered);
+                    form.Close();
+                }
+                using (var work = Context.CreateUnitOfWork())
+                {
+                    Assert.Empty(work.Assets.ToList());
+                    Assert.Empty(work.Tags.ToList());
+                    Assert.Equal(Context.DefaultBackupPath, work.AppSettings.ToList().Single().LocalBackupPath);
+                }
+            });
+        }
+
+        [Fact]
+        public void About_ShowsTheProgramsNameVersionCopyrightCompanyAndLicence()
+        {
+            Kit.OnUiThread(() =>
+            {
+                string[] shown = null;
+                using (var window = new AppMainWindow())
+                using (var modals = new Modals(f => { shown = Kit.Controls(f).Select(c => c.Text).ToArray(); f.DialogResult = DialogResult.OK; }))
+                {
+                    Kit.Show(window);
+                    Kit.Tool(window, "About").PerformClick();
+                    Assert.Equal(0, modals.Unanswered);
+                    window.Close();
+                }
+                var entry = Assembly.GetEntryAssembly();
+                Assert.Contains(OrAssembly.AssemblyProduct, shown);
+                Assert.Contains("Version " + entry.GetName().Version, shown);
+                Assert.Contains(entry.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright, shown);
+                Assert.Contains(entry.GetCustomAttribute<AssemblyCompanyAttribute>().Company, shown);
+                Assert.Contains(shown, t => t.Contains(OrAssembly.AssemblyProduct) && t.Length > 200);
+            });
+        }
+
+        [Fact]
+        public void AppMainWindow_ComesBackWithTheSizeAndPlaceItWasLeftWith()
+        {
+            Kit.OnUiThread(() =>
+            {
+                var bounds = new System.Drawing.Rectangle(150, 120, 900, 650);
+                using (var window = new AppMainWindow())
+                {
+                    Kit.Show(window);
+                    window.Bounds = bounds;
+                    Kit.Pump();
+                    window.Close();
+                }
+                using (var window = new AppMainWindow())
+                {
+                    Kit.Show(window);
+                    Assert.Equal(bounds, window.Bounds);
+                    window.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void StartAttachment_HandsATemporaryCopyToTheDesktopsOpener()
+        {
+            var bin = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(bin);
+            var opener = Path.Combine(bin, "xdg-open");
+            var source = Path.Combine(bin, Guid.NewGuid() + ".txt");
+            File.WriteAllBytes(source, new byte[] { 1, 2, 3 });
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > \"$0.path\"\ncp \"$1\" \"$0.copy\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                Kit.OnUiThread(() =>
+                {
+                    using (var work = Context.CreateUnitOfWork())
+                    {
+                        work.Add(Attachment.CreateAttachment(source));
+                        work.SaveChanges();
+                    }
+                    using (var form = new EditAttachments())
+                    using (var modals = new Modals(Kit.Answer(DialogResult.Yes)))
+                    {
+                        Kit.Show(form);
+                        CellEvent(Kit.Get<UltraGrid>(form, "ultraGridAttachments"), "OnCellDoubleClick", 0, "Description");
+                        Assert.Equal(0, modals.Unanswered);
+                        form.Close();
+                    }
+                });
+                for (int i = 0; i < 100 && !File.Exists(opener + ".copy"); i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal(Path.Combine(Path.GetTempPath(), Path.GetFileName(source)), File.ReadAllText(opener + ".path").Trim());
+                Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(opener + ".copy"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(bin, true);
+            }
+        }
+
+        [Fact]
+        public void EditContact_ABlankNewContactShowsTheNameCheckAndSavesNothing()
+        {
+            Kit.OnUiThread(() =>
+            {
+                string message = null;
+                using (var form = new EditContact(null))
+                using (var modals = new Modals(
+                    box =>
+                    {
+                        var text = Kit.Get<Control>(box, "ultraTextEditorMessage");
+                        message = text.Text;
+                        // The buttons sit below the message.
+                        Assert.True(Kit.Get<Control>(box, "ultraButton1").Top >= text.Bottom);
+                        box.DialogResult = DialogResult.OK;
+                    },
+                    Kit.Answer(DialogResult.Yes)))
+                {
+                    Kit.Show(form);
+                    var ok = Kit.Get<Button>(form, "ultraButtonOK");
+                    // Leaving the empty name box for OK lets the focus go.
+                    Kit.Get<Control>(form, "ultraTextEditorName").Focus();
+                    ok.Focus();
+                    Kit.Pump();
+                    Assert.True(ok.Focused);
+                    ok.PerformClick();
+                    form.Close();
+                    Kit.Pump();
+                    Assert.Contains("Name is required.", message);
+                    form.Close();
+                    Assert.Equal(0, modals.Unanswered);
+                }
+                using (var work = Context.CreateUnitOfWork())
+                {
+                    Assert.Empty(work.Contacts.ToList());
+                }
             });
         }
     }

@@ -171,10 +171,11 @@ namespace OR.Tests
             return Column(grid, column).IndexOf(value);
         }
 
-        /// <summary>A ribbon tool or tab on screen, found by its caption.</summary>
+        /// <summary>A ribbon tool, tab or File menu item on screen, found by its caption.</summary>
         public static ToolStripItem Tool(Control window, string caption)
         {
             return Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
+                .SelectMany(i => new[] { i }.Concat((i as ToolStripDropDownItem)?.DropDownItems.Cast<ToolStripItem>() ?? new ToolStripItem[0]))
                 .First(i => i.Text == caption || i is ToolStripTextBox && caption == null);
         }
 

@@ -1,7 +1,6 @@
 using OR.Collection.Models;
 using OR.Core;
 using OR.Core.Views;
-using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -31,7 +30,7 @@ namespace OR.Collection
             var tempFileName = Path.Combine(Path.GetTempPath(), Path.GetFileName(attachment.OriginalFileName));
             File.WriteAllBytes(tempFileName, attachment.Item);
             // Opens with the shell's default program for the extension.
-            Process.Start(tempFileName);
+            OrDocumentHelper.ShowDocument(tempFileName);
         }
 
         public static Thumbnail GetThumbnail(Attachment attachment, int pixelSize)

@@ -15,10 +15,15 @@ namespace OR.Core {
       return Environment.UserName;
     }
 
-    static void ShowDocument(string documentPath) {
+    public static void ShowDocument(string documentPath) {
       // Starting a file path opens it in the associated application, so this needs a registered
-      // handler for the extension.
-      Process.Start(documentPath);
+      // handler for the extension. Mono on Unix cannot start a document itself, so there the
+      // desktop's opener (xdg-open) is handed the file.
+      if (Environment.OSVersion.Platform == PlatformID.Unix) {
+        Process.Start(new ProcessStartInfo("xdg-open", "\"" + documentPath + "\"") { UseShellExecute = false });
+      } else {
+        Process.Start(documentPath);
+      }
     }
 
     #region properties

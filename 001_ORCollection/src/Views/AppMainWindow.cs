@@ -486,6 +486,7 @@ namespace OR.Collection.Views
             // monitor left of the primary one, keeps the start position.
             if (Properties.Settings.Default.MainWindowLocation.X > 0)
             {
+                this.StartPosition = FormStartPosition.Manual;
                 this.Location = Properties.Settings.Default.MainWindowLocation;
             }
             this.WindowState = Properties.Settings.Default.MainWindowState;

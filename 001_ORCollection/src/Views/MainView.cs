@@ -638,6 +638,7 @@ namespace OR.Collection.Views
 			{
 				// Only a positive X is applied. A saved position at x = 0 or to the left of the
 				// primary screen, such as (-1200, 100), is not restored.
+				this.StartPosition = FormStartPosition.Manual;
 				this.Location = Properties.Settings.Default.MainWindowLocation;
 			}
 

@@ -14,13 +14,14 @@ namespace Infragistics.Win.UltraWinEditors
       NullValueBindings.Apply(this);
     }
 
-    // The picked date, or null while the check box is cleared.
+    // The picked date (without the time of day), or null while the check box is cleared;
+    // DBNull, which Mono's Binding hands over for a null source value, clears it.
     public new object Value
     {
-      get { return Checked ? (object)base.Value : null; }
+      get { return Checked ? (object)base.Value.Date : null; }
       set
       {
-        if (value == null)
+        if (value == null || value is DBNull)
         {
           Checked = false;
         }

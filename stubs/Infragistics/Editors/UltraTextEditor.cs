@@ -27,12 +27,15 @@ namespace Infragistics.Win.UltraWinEditors
     public event EventHandler ValueChanged;
 
     // The edited value: what was assigned (any object, shown as text), or the typed text;
-    // null while the box is empty.
+    // null while the box is empty. DBNull, which Mono's Binding hands over for a null source
+    // value, is taken as empty.
     public object Value
     {
       get { return _value; }
       set
       {
+        if (value is DBNull)
+          value = null;
         _settingValue = true;
         try
         {

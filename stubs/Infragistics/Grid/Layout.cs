@@ -41,6 +41,8 @@ namespace Infragistics.Win.UltraWinGrid
     public void PerformAutoResizeColumns(bool sizeHiddenColumns, PerformAutoSizeType type, AutoResizeColumnWidthOptions options)
     {
       _grid.View.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+      // The layout widens an extended last column again.
+      _grid.View.PerformLayout();
     }
 
     // Writes one line per column, in display order: key, width, 1 when hidden.
@@ -70,6 +72,7 @@ namespace Infragistics.Win.UltraWinGrid
           column.Visible = parts[2] == "0";
         }
       }
+      _grid.ExtendLastColumn();
     }
   }
 

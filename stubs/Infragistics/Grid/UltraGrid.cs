@@ -140,6 +140,17 @@ namespace Infragistics.Win.UltraWinGrid
 
       _addNewBox.Visible = !DisplayLayout.AddNewBox.Hidden && settings.AllowAddNew != AllowAddNew.No;
       _addButton.Text = band.AddButtonCaption;
+      ExtendLastColumn();
+    }
+
+    // With ExtendLastColumn, the last visible column fills the rest of the grid's width.
+    internal void ExtendLastColumn()
+    {
+      if (DisplayLayout.AutoFitStyle != AutoFitStyle.ExtendLastColumn)
+        return;
+      DataGridViewColumn last = _view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).LastOrDefault();
+      foreach (DataGridViewColumn column in _view.Columns)
+        column.AutoSizeMode = column == last ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
     }
 
     private void UpdateSummaries()

@@ -26,12 +26,13 @@ namespace Infragistics.Win.UltraWinMaskedEdit
     public char PromptChar { get; set; }
 
     // Owner side: set runs OwnerToEditor then EditorToDisplay; get runs EditorToOwner.
+    // DBNull, which Mono's Binding hands over for a null source value, is taken as empty.
     public object Value
     {
       get { return Filter(_editorValue, ConversionDirection.EditorToOwner); }
       set
       {
-        _editorValue = Filter(value, ConversionDirection.OwnerToEditor);
+        _editorValue = value is DBNull ? null : Filter(value, ConversionDirection.OwnerToEditor);
         ShowEditorValue();
         OnValueChanged(EventArgs.Empty);
       }

@@ -1,11 +1,15 @@
 // Stand-in for the Infragistics control suite: UltraPanel, a container whose children live in its ClientArea.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
   public class UltraPanel : Control
   {
+    // True while the panel is being auto-scaled.
+    private bool _scaling;
+
     public UltraPanel()
     {
       ClientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
@@ -28,7 +32,23 @@ namespace Infragistics.Win.Misc
     protected override void OnSizeChanged(EventArgs e)
     {
       base.OnSizeChanged(e);
-      ClientArea.Size = ClientSize;
+      if (!_scaling)
+        ClientArea.Size = ClientSize;
+    }
+
+    // While auto-scaling, Mono scales the client area itself next, with its layout suspended
+    // until its children are scaled; resizing it here would lay them out and scale them twice.
+    protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+    {
+      _scaling = true;
+      try
+      {
+        base.ScaleControl(factor, specified);
+      }
+      finally
+      {
+        _scaling = false;
+      }
     }
   }
 
