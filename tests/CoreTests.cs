@@ -354,6 +354,10 @@ namespace OR.Tests
       Assert.Equal(12.5m, Filter(money, ConversionDirection.EditorToOwner, out handled));
       Assert.True(handled);
 
+      // The Money loaded from the owner shows as money as well.
+      Assert.Equal(new Money(12.5m).ToString(), Filter(money, ConversionDirection.EditorToDisplay, out handled));
+      Assert.True(handled);
+
       var display = Filter(12.5m, ConversionDirection.EditorToDisplay, out handled);
       Assert.True(handled);
       Assert.Equal(new Money(12.5m).ToString(), display);
@@ -372,6 +376,31 @@ namespace OR.Tests
       Assert.False(handled);
       Assert.Equal("abc", Filter("abc", ConversionDirection.EditorToOwner, out handled));
       Assert.False(handled);
+    }
+
+    [Fact]
+    public void GetEnumDescription_GivesTheNameOfAFlagsCombination()
+    {
+      Assert.Equal("Top, Left", (AnchorStyles.Top | AnchorStyles.Left).GetEnumDescription());
+    }
+
+    public abstract class Measure<T> : ValueObject<T> where T : Measure<T>
+    {
+      private readonly string _unit;
+      protected Measure(string unit) { _unit = unit; }
+    }
+
+    public sealed class Length : Measure<Length>
+    {
+      private readonly decimal _amount;
+      public Length(decimal amount, string unit) : base(unit) { _amount = amount; }
+    }
+
+    [Fact]
+    public void ValueObject_ComparesTheFieldsOfItsBaseClassesToo()
+    {
+      Assert.NotEqual(new Length(1m, "m"), new Length(1m, "ft"));
+      Assert.Equal(new Length(1m, "m"), new Length(1m, "m"));
     }
 
     public class GridItem

@@ -273,6 +273,32 @@ namespace OR.Tests
                 {
                     Assert.Equal(new[] { "Morgan Dollar" }, work.Assets.ToList().Select(a => a.Description));
                 }
+
+                // A recovery from a locked file fails; the window, opened from the File menu,
+                // closes after the error and the collection stays.
+                using (var work = Context.CreateUnitOfWork())
+                {
+                    work.Add(new Asset { Description = "Peace Dollar" });
+                    work.SaveChanges();
+                }
+                using (File.Open(Context.DefaultBackupPath, FileMode.Open, FileAccess.Read, FileShare.None))
+                using (var window = new AppMainWindow())
+                using (var modals = new Modals(f => f.BeginInvoke((System.Action)(() =>
+                {
+                    Kit.Get<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "ultraTextEditorRecoverPath").Value = Context.DefaultBackupPath;
+                    Kit.Get<Button>(f, "ultraButtonRecoverNow").PerformClick();
+                })), Kit.Answer(DialogResult.Yes), Kit.Answer(DialogResult.OK)))
+                {
+                    Kit.Show(window);
+                    Kit.Tool(window, "&Backup and Recovery").PerformClick();
+                    Assert.Equal(0, modals.Unanswered);
+                    Assert.Empty(modals.Unexpected);
+                    window.Close();
+                }
+                using (var work = Context.CreateUnitOfWork())
+                {
+                    Assert.Equal(new[] { "Morgan Dollar", "Peace Dollar" }, work.Assets.ToList().Select(a => a.Description).OrderBy(d => d));
+                }
             });
         }
     }

@@ -13,8 +13,7 @@ namespace OR.CollectionMigration
     {
         public override void Up()
         {            
-            // The key table is created first. It is the only object Down leaves in place, so
-            // undoing this step does not remove it.
+            // The key table is created first, and Down drops it last.
             this.AddKeyTable("KeyTable");
             // Tag, Mint, Grade and Contact must exist before Asset, because Asset's foreign key
             // columns point at them.
@@ -102,7 +101,7 @@ namespace OR.CollectionMigration
         
         /// <summary>
         /// Down runs in reverse dependency order. Foreign key columns are dropped first, then the
-        /// child tables, then the parents they referenced.
+        /// child tables, then the parents they referenced, then the key table.
         /// </summary>
         public override void Down()
         {
@@ -125,6 +124,7 @@ namespace OR.CollectionMigration
             this.DropTable("Grade");
             this.DropTable("Mint");
             this.DropTable("Tag");
+            this.DropTable("KeyTable");
         }
     }
 }

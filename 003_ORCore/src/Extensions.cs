@@ -148,9 +148,9 @@ namespace OR.Core {
     /// </summary>
     public static string GetEnumDescription(this Enum enumValue) {
       // For a value that is not a defined member, or a flags combination, the field lookup gives
-      // null.
+      // null, and the name is returned.
       FieldInfo fi = enumValue.GetType().GetField(enumValue.ToString());
-      var attributes = (DescriptionAttribute[])fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
+      var attributes = (DescriptionAttribute[])fi?.GetCustomAttributes(typeof(DescriptionAttribute), false);
       if (attributes != null && attributes.Length > 0) {
         return attributes[0].Description;
       } else {

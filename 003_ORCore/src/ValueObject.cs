@@ -49,9 +49,8 @@ namespace OR.Core {
       if (t != otherType) {
         return false;
       }
-      // Only fields declared on the runtime type are compared here, while GetHashCode also walks
-      // the base types.
-      FieldInfo[] fields = t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+      // The fields of the runtime type and of its base types, as GetHashCode takes them.
+      IEnumerable<FieldInfo> fields = GetFields();
       foreach (FieldInfo field in fields) {
         object value1 = field.GetValue(other);
         object value2 = field.GetValue(this);

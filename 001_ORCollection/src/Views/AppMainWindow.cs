@@ -493,11 +493,12 @@ namespace OR.Collection.Views
         }
         void SaveSettings()
         {
-            Properties.Settings.Default.MainWindowState = this.WindowState;
+            // A window closed while minimized comes back normal.
+            Properties.Settings.Default.MainWindowState = this.WindowState == FormWindowState.Minimized ? FormWindowState.Normal : this.WindowState;
 
-            // Size and location are saved only when the window is not maximized. Otherwise the
-            // maximized bounds would replace the normal size to restore.
-            if (this.WindowState != FormWindowState.Maximized)
+            // Size and location are saved only when the window is normal. Otherwise the maximized
+            // or minimized bounds would replace the normal size to restore.
+            if (this.WindowState == FormWindowState.Normal)
             {
                 Properties.Settings.Default.MainWindowSize = this.Size;
                 Properties.Settings.Default.MainWindowLocation = this.Location;

@@ -184,6 +184,10 @@ namespace OR.Collection.Views
                 message.AppendFormat("An error occurred recovering your collection from {0}.", recoverPath).AppendLine().AppendLine();
                 message.Append(exc.Message);
                 OrMessageBox.ShowMessageBoxError(this, message.ToString());
+                // Once the unit of work is disposed the window has no settings left to work with,
+                // so it closes as after a recovery.
+                if (_appSettings == null)
+                    ultraButtonClose.PerformClick();
                 return;
             }
             OrMessageBox.ShowMessageBoxInfo(this, OrAssembly.AssemblyProduct + " successfully restored your collection.");

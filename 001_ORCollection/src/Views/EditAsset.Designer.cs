@@ -275,7 +275,7 @@ namespace OR.Collection.Views
             this.ultraLabelCollectionAssetId.Name = "ultraLabelCollectionAssetId";
             this.ultraLabelCollectionAssetId.Size = new System.Drawing.Size(106, 23);
             this.ultraLabelCollectionAssetId.TabIndex = 10;
-            this.ultraLabelCollectionAssetId.Text = "Asset.Value";
+            this.ultraLabelCollectionAssetId.Text = "Asset.CollectionAssetId";
             // 
             // ultraMaskedEditValue
             // 

@@ -16,6 +16,7 @@ namespace OR.Collection.Views
     {
         private DataModelUnitOfWork _work;
         private Asset _asset;
+        private bool _removed;
 
         private EditAsset()
         {
@@ -464,6 +465,7 @@ namespace OR.Collection.Views
             if (OrMessageBox.ShowMessageBoxYesNo(this, showText.ToString()) == System.Windows.Forms.DialogResult.Yes)
             {
                 _work.Remove(_asset);
+                _removed = true;
                 // PerformClick sets ValidateData, and OK's DialogResult closes the form.
                 // EditAsset_FormClosing then commits the removal through the same SaveChanges call
                 // as a normal save.
@@ -484,10 +486,10 @@ namespace OR.Collection.Views
             {
                 // The flag is cleared before validating. If the close is cancelled for invalid
                 // data, a later Cancel or window close is then treated as a discard, not another
-                // save attempt.
+                // save attempt. A removed coin is not validated.
                 ValidateData = false;
 
-                if (_asset.IsValid)
+                if (_asset.IsValid || _removed)
                 {
                     _work.SaveChanges();
                 }

@@ -654,12 +654,11 @@ namespace OR.Collection.Views
 		private void SaveSettings()
 		{
 			// Store the size and position of our window and restore it
-			// even if it is minimized or maximized.
-			Properties.Settings.Default.MainWindowState = this.WindowState;
-			// Size and location are stored only from a window that is not maximized, so the saved
-			// bounds stay those of the normal window. A minimized form reports a location of
-			// (-32000, -32000), which the X > 0 check in LoadSettings then ignores.
-			if (this.WindowState != FormWindowState.Maximized)
+			// even if it is maximized; a minimized window comes back normal.
+			Properties.Settings.Default.MainWindowState = this.WindowState == FormWindowState.Minimized ? FormWindowState.Normal : this.WindowState;
+			// Size and location are stored only from a normal window, so the saved bounds stay
+			// those of the normal window.
+			if (this.WindowState == FormWindowState.Normal)
 			{
 				Properties.Settings.Default.MainWindowSize = this.Size;
 				Properties.Settings.Default.MainWindowLocation = this.Location;

@@ -35,14 +35,15 @@ namespace OR.Core.ModelConverters
           }
         case ConversionDirection.EditorToDisplay:
           {
-            if (conversionArgs.Value is decimal)
+            // The editor holds a Money loaded from the owner, or a decimal typed by the user.
+            if (conversionArgs.Value is decimal || conversionArgs.Value is Money)
             {
               conversionArgs.Handled = true;
               conversionArgs.IsValid = true;
 
               // Display text comes from Money.ToString, so display formatting is changed there,
               // not here.
-              return new Money((decimal)conversionArgs.Value).ToString();
+              return (conversionArgs.Value as Money ?? new Money((decimal)conversionArgs.Value)).ToString();
             }
             break;
           }

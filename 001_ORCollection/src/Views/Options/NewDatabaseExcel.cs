@@ -110,7 +110,7 @@ namespace OR.Collection.Views.Options
                 var value         = cell.Value.ToString();
                 // Headings with line breaks are shown on one line. The item key keeps the heading
                 // text as it is in the sheet.
-                var valueRestored = value.Replace( "\r\n", " " );
+                var valueRestored = value.Replace( "\r\n", " " ).Replace( "\n", " " );
                 // The Map carries the column index from now on; its target is filled in when the
                 // column is paired.
                 ultraListViewSource.Items.Add( value, valueRestored ).Tag = new Map { SourceColumnIndex = cell.ColumnIndex };
