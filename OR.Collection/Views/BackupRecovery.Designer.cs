@@ -246,7 +246,7 @@ namespace OR.Collection.Views
             this.CancelButton = this.ultraButtonClose;
             this.ClientSize = new System.Drawing.Size(710, 463);
             this.Controls.Add(ultraPanel1);
-            this.Name = "MainWindow";
+            this.Name = "BackupRecovery";
             this.ShowInTaskbar = false;
             this.Text = "Backup and Recovery";
             ultraPanel1.ClientArea.ResumeLayout(false);

@@ -60,8 +60,8 @@ namespace OR.Collection.Views
             ultraButtonRecoverNow.Click += ultraButtonRecoverNow_Click;
 
             // Events
-            FormClosing += MainWindow_FormClosing;
-            FormClosed += MainWindow_FormClosed;
+            FormClosing += BackupRecovery_FormClosing;
+            FormClosed += BackupRecovery_FormClosed;
         }
 
         private void ultraButtonBrowseLocalBackupPath_Click(object sender, EventArgs e)
@@ -195,7 +195,7 @@ namespace OR.Collection.Views
             // early because _appSettings is null.
             ultraButtonClose.PerformClick();
         }
-        private void MainWindow_FormClosing(object sender, FormClosingEventArgs e)
+        private void BackupRecovery_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_work == null || _appSettings == null) return;
             // Invalid settings keep the window open rather than being saved or discarded silently.
@@ -208,7 +208,7 @@ namespace OR.Collection.Views
             }
         }
 
-        private void MainWindow_FormClosed(object sender, FormClosedEventArgs e)
+        private void BackupRecovery_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (_work != null)
             {

@@ -156,10 +156,10 @@ namespace OR.Collection.Views
 			this.ultraGridAttachments = new Infragistics.Win.UltraWinGrid.UltraGrid();
 			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
 			Infragistics.Win.Misc.UltraPanel ultraPanel;
-			OR.Core.Views.OrInfoPanel ultraLabelVisit;
+			OR.Core.Views.OrInfoPanel infoPanel1;
 
 			ultraPanel = new Infragistics.Win.Misc.UltraPanel();
-			ultraLabelVisit = new OR.Core.Views.OrInfoPanel();
+			infoPanel1 = new OR.Core.Views.OrInfoPanel();
 			ultraPanel.ClientArea.SuspendLayout();
 			ultraPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.ultraGridAttachments)).BeginInit();
@@ -191,7 +191,7 @@ namespace OR.Collection.Views
 			// ultraPanel1
 			// 
 			ultraPanel.ClientArea.Controls.Add(this.ultraButtonClose);
-			ultraPanel.ClientArea.Controls.Add(ultraLabelVisit);
+			ultraPanel.ClientArea.Controls.Add(infoPanel1);
 			ultraPanel.ClientArea.Controls.Add(ultraGridAttachments);
 			ultraPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 			ultraPanel.Location = new System.Drawing.Point(0, 0);
@@ -209,18 +209,18 @@ namespace OR.Collection.Views
 			this.ultraButtonClose.TabIndex = 14;
 			this.ultraButtonClose.Text = "&Close";
 			// 
-			// ultraLabelVisit
+			// infoPanel1
 			// 
-			ultraLabelVisit.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+			infoPanel1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			ultraLabelVisit.BackColor = System.Drawing.Color.Transparent;
-			ultraLabelVisit.HelpText = "Attachments unrelated to any specific coin in your collection.";
-			ultraLabelVisit.Location = new System.Drawing.Point(12, 428);
-			ultraLabelVisit.MinimumSize = new System.Drawing.Size(36, 36);
-			ultraLabelVisit.Name = "infoPanel1";
-			ultraLabelVisit.Size = new System.Drawing.Size(694, 36);
-			ultraLabelVisit.TabIndex = 12;
-			ultraLabelVisit.TabStop = false;
+			infoPanel1.BackColor = System.Drawing.Color.Transparent;
+			infoPanel1.HelpText = "Attachments unrelated to any specific coin in your collection.";
+			infoPanel1.Location = new System.Drawing.Point(12, 428);
+			infoPanel1.MinimumSize = new System.Drawing.Size(36, 36);
+			infoPanel1.Name = "infoPanel1";
+			infoPanel1.Size = new System.Drawing.Size(694, 36);
+			infoPanel1.TabIndex = 12;
+			infoPanel1.TabStop = false;
 			//
 			// openFileDialog1
 			// 

@@ -43,8 +43,8 @@ namespace OR.Collection.Views
             ultraGridMints.AfterRowInsert += ultraGridMints_AfterRowInsert;
             ultraGridMints.BeforeRowsDeleted += ultraGridMints_BeforeRowsDeleted;
             ultraButtonOK.Click += ultraButtonOK_Click;
-            FormClosing += EditTags_FormClosing;
-            FormClosed += EditTags_FormClosed;
+            FormClosing += EditMints_FormClosing;
+            FormClosed += EditMints_FormClosed;
 
             // This unit of work lives as long as the dialog and is disposed in FormClosed.
             _work = Context.CreateUnitOfWork();
@@ -90,8 +90,8 @@ namespace OR.Collection.Views
             {
                 // Each deleted row is matched to its mint by the Id cell. Removal is only recorded
                 // in the unit of work until SaveChanges runs.
-                var tag = _mints.Where(m => m.Id == (int) row.Cells["Id"].Value).First();
-                _work.Remove(tag);
+                var mint = _mints.Where(m => m.Id == (int) row.Cells["Id"].Value).First();
+                _work.Remove(mint);
             }
         }
 
@@ -100,7 +100,7 @@ namespace OR.Collection.Views
             ValidateData = true;
         }
 
-        private void EditTags_FormClosing(object sender, FormClosingEventArgs e)
+        private void EditMints_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (ValidateData)
             {
@@ -126,7 +126,7 @@ namespace OR.Collection.Views
                 e.Cancel = ConfirmCancel(this) != DialogResult.Yes;
         }
 
-        private void EditTags_FormClosed(object sender, FormClosedEventArgs e)
+        private void EditMints_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (_work != null)
             {

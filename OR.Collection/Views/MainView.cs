@@ -182,7 +182,7 @@ namespace OR.Collection.Views
 			this.ultraButtonTagCoins.Click += new EventHandler(this.ultraButtonTagCoins_Click);
 
 			// Settings are written on closing, so the next start restores this window's layout.
-			this.FormClosing += new FormClosingEventHandler(this.AppMainWindow_FormClosing);
+			this.FormClosing += new FormClosingEventHandler(this.MainView_FormClosing);
 			#endregion // Hook Events
 		} // OnLoad
 
@@ -225,10 +225,10 @@ namespace OR.Collection.Views
 		#endregion // Form Overrides
 
 		#region Form Events
-		private void AppMainWindow_FormClosing(object sender, FormClosingEventArgs e)
+		private void MainView_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			this.SaveSettings();
-		} // AppMainWindow_FormClosing()
+		} // MainView_FormClosing()
 		#endregion // Form Events
 
 		#region Ribbon Events

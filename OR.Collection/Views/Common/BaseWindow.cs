@@ -26,12 +26,12 @@ namespace OR.Collection.Views.Common
             // Trim drops the trailing newlines when errors is empty, so the period check sees real
             // text. With owner.Text "Orders" and errors "Name is required", the message is "These
             // Orders cannot be saved. ... try again.", a blank line, then "Name is required."
-            string errorList = string.Format("These {0} cannot be saved. Please correct the information and try again. {1}{1}{2}", owner.Text, System.Environment.NewLine, errors).Trim();
+            string message = string.Format("These {0} cannot be saved. Please correct the information and try again. {1}{1}{2}", owner.Text, System.Environment.NewLine, errors).Trim();
 
             // Ensure error message ends with a period.
-            if (!errorList.EndsWith(".")) errorList += ".";
+            if (!message.EndsWith(".")) message += ".";
 
-            OrMessageBox.ShowMessageBoxInfo(owner, errorList, null);
+            OrMessageBox.ShowMessageBoxInfo(owner, message, null);
         }
 
         protected override void Dispose(bool disposing)

@@ -107,13 +107,13 @@ namespace OR.Collection.Views.Options
                 // Columns after a gap are not offered for mapping.
                 if( cell.Value == null ) break;
 
-                var value         = cell.Value.ToString();
+                var value       = cell.Value.ToString();
                 // Headings with line breaks are shown on one line. The item key keeps the heading
                 // text as it is in the sheet.
-                var valueRestored = value.Replace( "\r\n", " " ).Replace( "\n", " " );
+                var displayText = value.Replace( "\r\n", " " ).Replace( "\n", " " );
                 // The Map carries the column index from now on; its target is filled in when the
                 // column is paired.
-                ultraListViewSource.Items.Add( value, valueRestored ).Tag = new Map { SourceColumnIndex = cell.ColumnIndex };
+                ultraListViewSource.Items.Add( value, displayText ).Tag = new Map { SourceColumnIndex = cell.ColumnIndex };
             }
 
             ultraListViewTarget.SuspendLayout();
@@ -418,7 +418,7 @@ namespace OR.Collection.Views.Options
             if( ultraListViewTarget.SelectedItems.Count <= 0 ) return;
 
             // The same Map instance moves from the source item to the results item. The results
-            // list is what CreateCollection_Click later collects.
+            // list is what ultraButtonCreateCollection_Click later collects.
             var map = (Map) ultraListViewSource.SelectedItems[0].Tag;
             map.TargetPropertyName = ultraListViewTarget.SelectedItems[0].Key;
 
