@@ -34,11 +34,11 @@ namespace OR.Collection.Views
 
             // Resource Management
             ultraButtonClose.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Close24);
-            ultraButtonClose.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonClose.ImageSize = Sizes.Size24;
             ultraButtonBackupNow.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Backup24);
-            ultraButtonBackupNow.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonBackupNow.ImageSize = Sizes.Size24;
             ultraButtonRecoverNow.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Backup24);
-            ultraButtonRecoverNow.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonRecoverNow.ImageSize = Sizes.Size24;
 
             ultraLabelLocalBackupPath.Text = "Backup to";
 

@@ -130,9 +130,9 @@ namespace OR.Collection.Views
             ultraComboEditorGrader.ItemNotInList += ultraComboEditorGrader_ItemNotInList;
 
             ultraButtonAddAttachment.Appearance.Image = OrResourceManager.GetResource(OrResourceName.AttachmentAdd24);
-            ultraButtonAddAttachment.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonAddAttachment.ImageSize = Sizes.Size24;
             ultraButtonRemoveAttachment.Appearance.Image = OrResourceManager.GetResource(OrResourceName.AttachmentRemove24);
-            ultraButtonRemoveAttachment.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonRemoveAttachment.ImageSize = Sizes.Size24;
 
             ultraButtonAddAttachment.Click += ultraButtonAddAttachment_Click;
             ultraButtonRemoveAttachment.Click += ultraButtonRemoveAttachment_Click;
@@ -142,21 +142,21 @@ namespace OR.Collection.Views
             ultraTabControl1.SelectedTabChanging += ultraTabControl1_SelectedTabChanging;
 
             ultraButtonAddTag.Appearance.Image = OrResourceManager.GetResource(OrResourceName.TagAdd48);
-            ultraButtonAddTag.ImageSize = new System.Drawing.Size(48, 48);
+            ultraButtonAddTag.ImageSize = Sizes.Size48;
             ultraButtonRemoveTag.Appearance.Image = OrResourceManager.GetResource(OrResourceName.TagRemove48);
-            ultraButtonRemoveTag.ImageSize = new System.Drawing.Size(48, 48);
+            ultraButtonRemoveTag.ImageSize = Sizes.Size48;
             ultraListViewCurrentTags.ItemSettings.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Tag32);
-            ultraListViewCurrentTags.ViewSettingsList.ImageSize = new System.Drawing.Size(32, 32);
+            ultraListViewCurrentTags.ViewSettingsList.ImageSize = Sizes.Size32;
             ultraListViewAvailableTags.ItemSettings.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Tag32);
-            ultraListViewAvailableTags.ViewSettingsList.ImageSize = new System.Drawing.Size(32, 32);
+            ultraListViewAvailableTags.ViewSettingsList.ImageSize = Sizes.Size32;
             LoadTags();
             ultraButtonAddTag.Click += ultraButtonAddTag_Click;
             ultraButtonRemoveTag.Click += ultraButtonRemoveTag_Click;
 
             ultraButtonOK.Appearance.Image = OrResourceManager.GetResource(OrResourceName.OK24);
-            ultraButtonOK.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonOK.ImageSize = Sizes.Size24;
             ultraButtonCancel.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Close24);
-            ultraButtonCancel.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonCancel.ImageSize = Sizes.Size24;
 
             Text = _asset.Description;
 

@@ -27,7 +27,7 @@ namespace OR.Collection.Views
 			if (Util.DesignMode) return;
 
 			ultraButtonClose.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Close24);
-			ultraButtonClose.ImageSize = new System.Drawing.Size(24, 24);
+			ultraButtonClose.ImageSize = Sizes.Size24;
 
 			ultraGridAttachments.DisplayLayout.Bands[0].AddButtonCaption = "Attachment";
 

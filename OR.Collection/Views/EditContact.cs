@@ -52,9 +52,9 @@ namespace OR.Collection.Views
             UIHelper.SetNullTextAppearance(ultraTextEditorName.NullTextAppearance);
 
             ultraButtonOK.Appearance.Image = OrResourceManager.GetResource(OrResourceName.OK24);
-            ultraButtonOK.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonOK.ImageSize = Sizes.Size24;
             ultraButtonCancel.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Close24);
-            ultraButtonCancel.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonCancel.ImageSize = Sizes.Size24;
 
             ultraTextEditorName.DataBindings.Add("Value", _contact, "Name", true);
             ultraTextEditorNotes.DataBindings.Add("Value", _contact, "Notes", true);

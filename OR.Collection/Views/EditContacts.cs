@@ -22,7 +22,7 @@ namespace OR.Collection.Views
 			if (OR.Core.Design.Util.DesignMode) return;
 
 			ultraButtonClose.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Close24);
-			ultraButtonClose.ImageSize = new System.Drawing.Size(24, 24);
+			ultraButtonClose.ImageSize = Sizes.Size24;
 
 			ultraGridContacts.DisplayLayout.Bands[0].AddButtonCaption = "Contact";
 			ultraGridContacts.DrawFilter = new NoFocusRectangle();

@@ -25,9 +25,9 @@ namespace OR.Collection.Views
 			if (OR.Core.Design.Util.DesignMode) return;
 
 			ultraButtonOK.Appearance.Image = OrResourceManager.GetResource(OrResourceName.OK24);
-			ultraButtonOK.ImageSize = new System.Drawing.Size(24, 24);
+			ultraButtonOK.ImageSize = Sizes.Size24;
 			ultraButtonCancel.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Close24);
-			ultraButtonCancel.ImageSize = new System.Drawing.Size(24, 24);
+			ultraButtonCancel.ImageSize = Sizes.Size24;
 
 			ultraGridDenominations.DrawFilter = new NoFocusRectangle();
 			ultraGridDenominations.DisplayLayout.Bands[0].AddButtonCaption = "Denomination";

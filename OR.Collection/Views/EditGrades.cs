@@ -35,10 +35,10 @@ namespace OR.Collection.Views {
             if (Core.Design.Util.DesignMode) return; // don't attach in designer
 
             ultraButtonOK.Appearance.Image = OrResourceManager.GetResource(OrResourceName.OK24);
-            ultraButtonOK.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonOK.ImageSize = Sizes.Size24;
 
             ultraButtonCancel.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Close24);
-            ultraButtonCancel.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonCancel.ImageSize = Sizes.Size24;
 
             ultraGridGrades.DrawFilter = new NoFocusRectangle();
 

@@ -30,9 +30,9 @@ namespace OR.Collection.Views
             if (OR.Core.Design.Util.DesignMode) return;
 
             ultraButtonOK.Appearance.Image = OrResourceManager.GetResource(OrResourceName.OK24);
-            ultraButtonOK.ImageSize = new Size(24, 24);
+            ultraButtonOK.ImageSize = Sizes.Size24;
             ultraButtonCancel.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Close24);
-            ultraButtonCancel.ImageSize = new Size(24, 24);
+            ultraButtonCancel.ImageSize = Sizes.Size24;
 
             ultraGridTags.DrawFilter = new NoFocusRectangle();
             ultraGridTags.DisplayLayout.Bands[0].AddButtonCaption = "Tag";

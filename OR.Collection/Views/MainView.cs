@@ -135,22 +135,22 @@ namespace OR.Collection.Views
 
 			this.ultraListViewNavigation.ItemSettings.Appearance.Image =
 				OrResourceManager.GetResource(OrResourceName.Tag32);
-			this.ultraListViewNavigation.ViewSettingsList.ImageSize = new Size(32, 32);
+			this.ultraListViewNavigation.ViewSettingsList.ImageSize = Sizes.Size32;
 
 			this.ultraButtonTagCoins.Appearance.Image = OrResourceManager.GetResource(OrResourceName.TagAdd32);
-			this.ultraButtonTagCoins.ImageSize = new Size(32, 32);
+			this.ultraButtonTagCoins.ImageSize = Sizes.Size32;
 
 			this.ultraButtonTagged.Appearance.Image = OrResourceManager.GetResource(OrResourceName.TagAdd32);
-			this.ultraButtonTagged.ImageSize = new Size(32, 32);
+			this.ultraButtonTagged.ImageSize = Sizes.Size32;
 
 			this.ultraButtonUntagged.Appearance.Image = OrResourceManager.GetResource(OrResourceName.TagRemove32);
-			this.ultraButtonUntagged.ImageSize = new Size(32, 32);
+			this.ultraButtonUntagged.ImageSize = Sizes.Size32;
 
 			this.ultraButtonBoth.Appearance.Image = OrResourceManager.GetResource(OrResourceName.TagStar32);
-			this.ultraButtonBoth.ImageSize = new Size(32, 32);
+			this.ultraButtonBoth.ImageSize = Sizes.Size32;
 
 			this.ultraButtonNone.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Tag32);
-			this.ultraButtonNone.ImageSize = new Size(32, 32);
+			this.ultraButtonNone.ImageSize = Sizes.Size32;
 
 			#endregion //Ribbon and Navigation Icons
 

@@ -23,9 +23,8 @@ namespace OR.Core.Net
       FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create(uri);
 
       ftpWebRequest.Credentials = new NetworkCredential(ftpConnection.Login, ftpConnection.Password);
-      // Both time-outs are five minutes (5 * 60 * 1000 = 300000 ms).
-      ftpWebRequest.Timeout = 5 * 60 * 1000;
-      ftpWebRequest.ReadWriteTimeout = 5 * 60 * 1000;
+      ftpWebRequest.Timeout = OrWebClient.FiveMinuteTimeout;
+      ftpWebRequest.ReadWriteTimeout = OrWebClient.FiveMinuteTimeout;
 
       ftpWebRequest.Method = WebRequestMethods.Ftp.UploadFile;
       ftpWebRequest.UseBinary = true;

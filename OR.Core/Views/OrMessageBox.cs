@@ -158,7 +158,7 @@ namespace OR.Core.Views
         {
             theButton.Text = buttonText;
             theButton.DialogResult = dialogResult;
-            theButton.ImageSize = new Size(24, 24);
+            theButton.ImageSize = Sizes.Size24;
             // The image follows the DialogResult, so Yes shares the OK image and No shares the
             // Close image.
             switch(theButton.DialogResult)

@@ -31,7 +31,7 @@ namespace OR.Core.Views
         #endregion
         #region Public Events - with Proper EventHandlers
         // - Occurs when a Click Up occurs
-        [Category("OrEvent")]
+        [Category(OR.Core.Design.DesignerCategory.Event)]
         [Description("Occurs when the Click Up event occurs.")]
         [Browsable(true)]
         public event EventHandler ClickUp
@@ -46,7 +46,7 @@ namespace OR.Core.Views
             }
         }
         // - Occurs when a Click Down occurs
-        [Category("OrEvent")]
+        [Category(OR.Core.Design.DesignerCategory.Event)]
         [Description("Occurs when the Click Down event occurs.")]
         [Browsable(true)]
         public event EventHandler ClickDown
@@ -84,7 +84,7 @@ namespace OR.Core.Views
             this.ButtonDown.Appearance.Image = OrResourceManager.GetResource(OrResourceName.ArrowDown24);
             // A 24-pixel image inside a 28-pixel button leaves 2 pixels on each side.
             this.ButtonUp.ImageSize = this.ButtonDown.ImageSize 
-                = new Size(24, 24);
+                = Sizes.Size24;
             this.ButtonUp.Click += new System.EventHandler(this.ButtonUp_Click);
             this.ButtonDown.Click += new System.EventHandler(this.ButtonDown_Click);
         }

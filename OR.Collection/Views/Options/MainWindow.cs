@@ -33,9 +33,9 @@ namespace OR.Collection.Views.Options
 
             // button images
             ultraButtonOK.Appearance.Image = OrResourceManager.GetResource(OrResourceName.OK24);
-            ultraButtonOK.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonOK.ImageSize = Sizes.Size24;
             ultraButtonCancel.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Close24);
-            ultraButtonCancel.ImageSize = new System.Drawing.Size(24, 24);
+            ultraButtonCancel.ImageSize = Sizes.Size24;
 
             // The style at open, which Cancel reloads. The proposed style starts equal, so OK
             // without a new selection writes back the same value.
@@ -45,7 +45,7 @@ namespace OR.Collection.Views.Options
             // styles
             ultraListViewStyles.SuspendLayout();
             ultraListViewStyles.ItemSettings.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Backgrounds48);
-            ultraListViewStyles.ViewSettingsTiles.ImageSize = new System.Drawing.Size(48, 48);
+            ultraListViewStyles.ViewSettingsTiles.ImageSize = Sizes.Size48;
 
             // Sorted by name. The saved style is preselected before ItemSelectionChanged is
             // subscribed, so this does not reload it.

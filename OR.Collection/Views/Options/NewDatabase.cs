@@ -41,11 +41,11 @@ namespace OR.Collection.Views.Options
             if (OR.Core.Design.Util.DesignMode) return;
 
             this.ultraButtonCreateEmpty.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Database48);
-            this.ultraButtonCreateEmpty.ImageSize = new System.Drawing.Size(48, 48);
+            this.ultraButtonCreateEmpty.ImageSize = Sizes.Size48;
             this.ultraButtonCreateSpreadsheet.Appearance.Image = OrResourceManager.GetResource(OrResourceName.ImportDatabase48);
-            this.ultraButtonCreateSpreadsheet.ImageSize = new System.Drawing.Size(48, 48);
+            this.ultraButtonCreateSpreadsheet.ImageSize = Sizes.Size48;
             this.ultraButtonCancel.Appearance.Image = OrResourceManager.GetResource(OrResourceName.Close24);
-            this.ultraButtonCancel.ImageSize = new System.Drawing.Size(24, 24);
+            this.ultraButtonCancel.ImageSize = Sizes.Size24;
 
             // Help text is built from the button captions so it always names the current button
             // text, replacing the designer's "HELP TEXT" placeholder.

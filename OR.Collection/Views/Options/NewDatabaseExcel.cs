@@ -47,28 +47,28 @@ namespace OR.Collection.Views.Options
             if( OR.Core.Design.Util.DesignMode ) return;
 
             ultraButtonSelectSpreadsheet.Appearance.Image = OrResourceManager.GetResource( OrResourceName.Spreadsheet24 );
-            ultraButtonSelectSpreadsheet.ImageSize = new System.Drawing.Size( 24, 24 );
+            ultraButtonSelectSpreadsheet.ImageSize = Sizes.Size24;
 
             ultraButtonAdd.Appearance.Image = OrResourceManager.GetResource( OrResourceName.ArrowRightAdd24 );
-            ultraButtonAdd.ImageSize = new System.Drawing.Size( 24, 24 );
+            ultraButtonAdd.ImageSize = Sizes.Size24;
 
             ultraButtonSkip.Appearance.Image = OrResourceManager.GetResource( OrResourceName.Close24 );
-            ultraButtonSkip.ImageSize = new System.Drawing.Size( 24, 24 );
+            ultraButtonSkip.ImageSize = Sizes.Size24;
 
             ultraButtonCreateCollection.Appearance.Image = OrResourceManager.GetResource( OrResourceName.Database24 );
-            ultraButtonCreateCollection.ImageSize = new System.Drawing.Size( 24, 24 );
+            ultraButtonCreateCollection.ImageSize = Sizes.Size24;
 
             ultraButtonCancel.Appearance.Image = OrResourceManager.GetResource( OrResourceName.Close24 );
-            ultraButtonCancel.ImageSize = new System.Drawing.Size( 24, 24 );
+            ultraButtonCancel.ImageSize = Sizes.Size24;
 
             ultraListViewSource.ItemSettings.Appearance.Image = OrResourceManager.GetResource( OrResourceName.CoinDollar24 );
-            ultraListViewSource.ViewSettingsList.ImageSize = new System.Drawing.Size( 24, 24 );
+            ultraListViewSource.ViewSettingsList.ImageSize = Sizes.Size24;
 
             ultraListViewTarget.ItemSettings.Appearance.Image = OrResourceManager.GetResource( OrResourceName.CoinDollar24 );
-            ultraListViewTarget.ViewSettingsList.ImageSize = new System.Drawing.Size( 24, 24 );
+            ultraListViewTarget.ViewSettingsList.ImageSize = Sizes.Size24;
 
             ultraListViewResults.ItemSettings.Appearance.Image = OrResourceManager.GetResource( OrResourceName.CoinDollarAdd24 );
-            ultraListViewResults.ViewSettingsList.ImageSize = new System.Drawing.Size( 24, 24 );
+            ultraListViewResults.ViewSettingsList.ImageSize = Sizes.Size24;
 
             // Handlers are wired here rather than in the designer code, so they are only attached
             // at run time.
