@@ -22,8 +22,7 @@ namespace OR.Core {
       var output = ProtectedData.Protect(input, m_Entropy, DataProtectionScope.LocalMachine);
 
       // convert to string format
-      var b64Encoded = Convert.ToBase64String(output);
-      return b64Encoded;
+      return Convert.ToBase64String(output);
     }
 
     /// <summary>

@@ -31,18 +31,15 @@ namespace OR.Core {
     /// anything else, including signs or spaces, comes back as is.
     /// </summary>
     public static string GetAlphaOrZeroFill(this string str, int length) {
-      string s = str;
-      int len = length;
-
-      if (string.IsNullOrWhiteSpace(s)) {
+      if (string.IsNullOrWhiteSpace(str)) {
         throw new ArgumentException("Null or missing string in ToAlphaOrZeroFill", "str");
       }
-      if (len <= 0) {
-        throw new ArgumentException("Invalid length '" + len + "' in ToAlphaOrZeroFill", "length");
+      if (length <= 0) {
+        throw new ArgumentException("Invalid length '" + length + "' in ToAlphaOrZeroFill", "length");
       }
       long lng;
       // Padding never truncates, so a number longer than the width keeps all its digits.
-      return long.TryParse(s, NumberStyles.None, null, out lng) ? lng.ToString(new string('0', len)) : s;
+      return long.TryParse(str, NumberStyles.None, null, out lng) ? lng.ToString(new string('0', length)) : str;
     }
 
     #region DateTime
@@ -135,8 +132,7 @@ namespace OR.Core {
     public static IList<TKey> FindKeysByValue<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TValue value) {
       if (dictionary != null) {
         // Calls Equals on each stored value, so a null value in the dictionary throws.
-        var list = dictionary.Cast<KeyValuePair<TKey, TValue>>().Where(pair => pair.Value.Equals(value)).Select(pair => pair.Key);
-        return list.ToList();
+        return dictionary.Where(pair => pair.Value.Equals(value)).Select(pair => pair.Key).ToList();
       } else {
         return new List<TKey>();
       }

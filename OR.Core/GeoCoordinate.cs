@@ -38,8 +38,8 @@ namespace OR.Core {
         return value;
       }
       double roundedValue = Math.Round(value, LAT_LONG_SCALE);
-      long longMillionths = (long)(roundedValue * LAT_LONG_MULTIPLIER);
-      if ((Math.Abs(longMillionths)) > maxValue * LAT_LONG_MULTIPLIER) {
+      long scaledValue = (long)(roundedValue * LAT_LONG_MULTIPLIER);
+      if ((Math.Abs(scaledValue)) > maxValue * LAT_LONG_MULTIPLIER) {
         throw new InvalidOperationException("GeoCoordinate invalid " + valueDescription + " " + value);
       }
       return roundedValue;

@@ -44,8 +44,7 @@ namespace OR.Core {
           filterResourceNames.Add(key);
         }
       }
-      fullResourceNames = filterResourceNames;
-      return fullResourceNames;
+      return filterResourceNames;
     }
 
     public static Stream GetInfragisticsStyleStream(string styleName) {

@@ -1,5 +1,3 @@
-// OR.Collection.Views.AssetPopup
-
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

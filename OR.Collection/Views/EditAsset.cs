@@ -408,7 +408,7 @@ namespace OR.Collection.Views
             ultraListViewAvailableTags.SuspendLayout();
             // The selection is copied first because each item is moved out of this list inside the
             // loop.
-            foreach (Infragistics.Win.UltraWinListView.UltraListViewItem item in System.Linq.Enumerable.ToList(ultraListViewAvailableTags.SelectedItems))
+            foreach (Infragistics.Win.UltraWinListView.UltraListViewItem item in ultraListViewAvailableTags.SelectedItems.ToList())
             {
                 // Only the Tag is set on the new AssetTag; the link to the coin comes from adding
                 // it to AssetTags.
@@ -428,7 +428,7 @@ namespace OR.Collection.Views
         {
             ultraListViewCurrentTags.SuspendLayout();
             ultraListViewAvailableTags.SuspendLayout();
-            foreach (Infragistics.Win.UltraWinListView.UltraListViewItem item in System.Linq.Enumerable.ToList(ultraListViewCurrentTags.SelectedItems))
+            foreach (Infragistics.Win.UltraWinListView.UltraListViewItem item in ultraListViewCurrentTags.SelectedItems.ToList())
             {
                 var assetTag = (AssetTag)item.Tag;
                 _asset.AssetTags.Remove(assetTag);
@@ -457,7 +457,7 @@ namespace OR.Collection.Views
         void ultraButtonRemoveAsset_Click(object sender, EventArgs e)
         {
             var showText = new System.Text.StringBuilder();
-            showText = showText.AppendLine("Are you sure you want to remove this Coin?")
+            showText.AppendLine("Are you sure you want to remove this Coin?")
                 .AppendLine()
                 .AppendLine("By clicking Yes, this Coin will be permanently removed from your collection.")
                 .AppendLine()

@@ -121,7 +121,7 @@ namespace OR.Collection.Views
 			e.Cancel = true;
 
 			var text = new StringBuilder();
-			text = text.AppendLine("Are you sure you want to remove these Attachments?")
+			text.AppendLine("Are you sure you want to remove these Attachments?")
 				.AppendLine()
 				.AppendLine("By clicking Yes, these Attachments will be permanently removed.")
 				.AppendLine()

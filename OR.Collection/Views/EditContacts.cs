@@ -85,7 +85,7 @@ namespace OR.Collection.Views
 			e.Cancel = true;
 
 			StringBuilder message = new StringBuilder();
-			message = message.AppendLine("Are you sure you want to remove these Contacts?")
+			message.AppendLine("Are you sure you want to remove these Contacts?")
 				.AppendLine()
 				.AppendLine("By clicking Yes, these Contacts will be permanently removed and any coin with this Vendor or Grader will have that Vendor or Grader cleared.")
 				.AppendLine()

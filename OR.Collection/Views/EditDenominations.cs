@@ -68,7 +68,7 @@ namespace OR.Collection.Views
 			e.DisplayPromptMsg = false;
 
 			StringBuilder message = new StringBuilder();
-			message = message.AppendLine("Are you sure you want to remove these Denominations?")
+			message.AppendLine("Are you sure you want to remove these Denominations?")
 				.AppendLine()
 				.AppendLine("By clicking Yes, these Denominations will be permanently removed and any coin with these Denominations will have its Denomination cleared.")
 				.AppendLine()

@@ -84,7 +84,7 @@ namespace OR.Collection.Views {
             // prompt for confirmation
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
-            sb = sb.AppendLine("Are you sure you want to remove these Grades?")
+            sb.AppendLine("Are you sure you want to remove these Grades?")
             .AppendLine()
             .AppendLine("By clicking Yes, these Grades will be permanently removed and any coin with these Grades will have its Grade cleared.")
             .AppendLine()

@@ -365,21 +365,21 @@ namespace OR.Collection.Views
 			column = band.Columns["MintId"];
 			// The Id columns show text through value lists, so these keys must match the lists
 			// placed in the layout: Mints, Denominations and Grades.
-			column.ValueList = (ValueList)e.Layout.ValueLists["Mints"];
+			column.ValueList = e.Layout.ValueLists["Mints"];
 			column.CellAppearance.TextHAlign = HAlign.Left;
 			column.Header.Appearance.TextHAlign = HAlign.Center;
 			column.CellAppearance.TextVAlign = VAlign.Middle;
 			column.Style = ColumnStyle.DropDownList;
 
 			column = band.Columns["DenominationId"];
-			column.ValueList = (ValueList)e.Layout.ValueLists["Denominations"];
+			column.ValueList = e.Layout.ValueLists["Denominations"];
 			column.CellAppearance.TextHAlign = HAlign.Left;
 			column.Header.Appearance.TextHAlign = HAlign.Center;
 			column.CellAppearance.TextVAlign = VAlign.Middle;
 			column.Style = ColumnStyle.DropDownList;
 
 			column = band.Columns["GradeId"];
-			column.ValueList = (ValueList)e.Layout.ValueLists["Grades"];
+			column.ValueList = e.Layout.ValueLists["Grades"];
 			column.CellAppearance.TextHAlign = HAlign.Left;
 			column.Header.Appearance.TextHAlign = HAlign.Center;
 			column.CellAppearance.TextVAlign = VAlign.Middle;

@@ -143,7 +143,7 @@ namespace OR.Core.Views
                 case MessageBoxButtons.YesNo:
                     this.SetButtonProperty(this.ultraButton1, "&No", DialogResult.No, true);
                     this.SetButtonProperty(this.ultraButton2, "&Yes", DialogResult.Yes
-                        , !(defaultButton == MessageBoxDefaultButton.Button2));
+                        , defaultButton != MessageBoxDefaultButton.Button2);
                     break;
                 default:
                     this.SetButtonProperty(this.ultraButton1, "&Close", DialogResult.Cancel, true);

@@ -67,7 +67,7 @@ namespace OR.Collection.Views.Options
             if (this.Confirm)
             {
                 StringBuilder message = new StringBuilder();
-                message = message.Append("Creating a collections database removes all existing information and cannot be undone.")
+                message.Append("Creating a collections database removes all existing information and cannot be undone.")
                                  .AppendLine(" This process will take a few moments.")
                                  .AppendLine()
                                  .AppendLine("Are you sure you want to remove all existing information and create a new collections database?");
