@@ -281,8 +281,8 @@ namespace OR.Collection.Views
         {
             if (ConfirmAddNewItem(ultraComboEditorMint, e, "Mint"))
             {
-                var model = (Mint)_work.Attach(new Mint() { Description = e.InvalidText }, default(Mindscape.LightSpeed.AttachMode));
-                ((BindingList<Mint>)ultraComboEditorMint.DataSource).Add(model);
+                var mint = (Mint)_work.Attach(new Mint() { Description = e.InvalidText }, default(Mindscape.LightSpeed.AttachMode));
+                ((BindingList<Mint>)ultraComboEditorMint.DataSource).Add(mint);
             }
         }
 
@@ -290,8 +290,8 @@ namespace OR.Collection.Views
         {
             if (ConfirmAddNewItem(ultraComboEditorDenomination, e, "Denomination"))
             {
-                var model = (Denomination)_work.Attach(new Denomination() { Description = e.InvalidText }, default(Mindscape.LightSpeed.AttachMode));
-                ((BindingList<Denomination>)ultraComboEditorDenomination.DataSource).Add(model);
+                var denomination = (Denomination)_work.Attach(new Denomination() { Description = e.InvalidText }, default(Mindscape.LightSpeed.AttachMode));
+                ((BindingList<Denomination>)ultraComboEditorDenomination.DataSource).Add(denomination);
             }
         }
 
